@@ -261,7 +261,7 @@ public class ButtonsCode : MonoBehaviour
     }
     public void Garage()
     {
-
+        PlayerPrefs.DeleteKey("CPUR");
 
         if (PlayerPrefs.GetInt("S") == 1)
         {

@@ -62,7 +62,7 @@ public class Credit : MonoBehaviour {
             else {
                 spin.SetActive(false);
                 Timer.SetActive(true);
-                RTime.text = (1 - difference.Minutes).ToString() + ":" + (59 - difference.Seconds).ToString();
+                RTime.text = (2 - difference.Minutes).ToString() + ":" + (59 - difference.Seconds).ToString();
             }
         }
     }

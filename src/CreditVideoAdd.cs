@@ -113,7 +113,7 @@ public class CreditVideoAdd : MonoBehaviour {
             else {
                 spin.SetActive(false);
                 Timer.SetActive(true);
-                RTime.text = (3 - difference.Minutes).ToString() + ":" + (59 - difference.Seconds).ToString();
+                RTime.text = (4 - difference.Minutes).ToString() + ":" + (59 - difference.Seconds).ToString();
             }
         }
     }

@@ -277,7 +277,6 @@ namespace UnityEngine
 
 		static void Save()
 		{
-			Directory.CreateDirectory(Application.persistentDataPath);
 			File.WriteAllLines(FilePath, values.Select(v => v.Key + "=" + (v.Value is string ? "\"" + v.Value + "\"" : v.Value)));
 		}
 
@@ -380,6 +379,7 @@ namespace UnityEngine
 			AudioListener.volume = 1;
 			RenderSettings.skybox = null;
 			Application.persistentDataPath = dataPath;
+			Directory.CreateDirectory(dataPath);
 			PlayerPrefs.Load();
 			admob.Admob.Reset();
 			Heyzap.HeyzapAds.Reset();
