@@ -1,6 +1,6 @@
 // Stand-in for Unity Ads (UnityEngine.Advertisements). It serves ads only after Initialize, loading
-// the next one by itself; a show prints "ad unityads <zone>" and calls back Finished, and before
-// Initialize a show calls back Failed.
+// the next one by itself; a show prints "ad unityads <zone>" and, once the ad is over, calls back
+// Finished; before Initialize it calls back Failed.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -26,7 +26,8 @@ namespace UnityEngine.Advertisements
 		{
 			if (started)
 				Console.WriteLine("ad unityads " + zoneId);
-			options.resultCallback?.Invoke(started ? ShowResult.Finished : ShowResult.Failed);
+			var result = started ? ShowResult.Finished : ShowResult.Failed;
+			Runtime.Later(() => options.resultCallback?.Invoke(result));
 		}
 	}
 }

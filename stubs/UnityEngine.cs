@@ -361,6 +361,7 @@ namespace UnityEngine
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Routine> routines = new List<Routine>();
 		static readonly List<GameObject> destroyed = new List<GameObject>();
+		static readonly List<Action> callbacks = new List<Action>();
 		static int pendingLoad = -1;
 		static long frame;
 
@@ -371,6 +372,7 @@ namespace UnityEngine
 			invokes.Clear();
 			routines.Clear();
 			destroyed.Clear();
+			callbacks.Clear();
 			Now = frame = 0;
 			loaded = pendingLoad = -1;
 			keyDown = keyUp = null;
@@ -524,6 +526,9 @@ namespace UnityEngine
 			routines.Add(routine);
 		}
 
+		/// <summary>An SDK's callback, delivered at the end of the frame or host action, after the caller has returned.</summary>
+		internal static void Later(Action callback) { callbacks.Add(callback); }
+
 		internal static void Destroy(Object obj)
 		{
 			destroyed.Add(obj as GameObject ?? ((Component)obj).gameObject);
@@ -562,6 +567,10 @@ namespace UnityEngine
 		{
 			foreach (var routine in routines.Where(r => r.endOfFrame).ToList())
 				Step(routine);
+			var due = callbacks.ToList();
+			callbacks.Clear();
+			foreach (var callback in due)
+				callback();
 			foreach (var gameObject in destroyed)
 			{
 				Objects.Remove(gameObject);
