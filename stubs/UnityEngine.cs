@@ -351,7 +351,7 @@ namespace UnityEngine
 		public static readonly List<(string name, Type[] scripts)> Scenes = new List<(string, Type[])>();
 		public static List<GameObject> Objects { get; private set; } = new List<GameObject>();
 		public static bool QuitRequested;
-		public static double Now { get; private set; }
+		static double Now;
 		internal static int loaded = -1;
 		internal static KeyCode? keyDown, keyUp;
 
@@ -368,10 +368,7 @@ namespace UnityEngine
 		/// <summary>A fresh start: no scene, time at zero and scale 1, PlayerPrefs from dataPath, SDKs not started.</summary>
 		public static void Reset(string dataPath)
 		{
-			Objects = new List<GameObject>();
-			invokes.Clear();
-			routines.Clear();
-			destroyed.Clear();
+			DropScene();
 			callbacks.Clear();
 			Now = frame = 0;
 			loaded = pendingLoad = -1;
@@ -393,14 +390,19 @@ namespace UnityEngine
 		/// <summary>Drops the old scene's objects, invokes and coroutines and puts each script on a new object.</summary>
 		public static void LoadScene(int index)
 		{
-			Objects = new List<GameObject>();
-			invokes.Clear();
-			routines.Clear();
-			destroyed.Clear();
+			DropScene();
 			loaded = index;
 			Console.WriteLine("scene " + Scenes[index].name);
 			foreach (var script in Scenes[index].scripts)
 				NewObject(script.Name).AddComponent(script);
+		}
+
+		static void DropScene()
+		{
+			Objects = new List<GameObject>();
+			invokes.Clear();
+			routines.Clear();
+			destroyed.Clear();
 		}
 
 		internal static void RequestLoad(int index, string name)
