@@ -108,9 +108,9 @@ public class Host
 	{
 		var parts = target.Split('.');
 		var script = Script(parts[0]);
-		var method = script?.GetType().GetMethod(parts[1], BindingFlags.Public | BindingFlags.Instance);
 		if (script == null)
 			return;
+		var method = script.GetType().GetMethod(parts[1], BindingFlags.Public | BindingFlags.Instance);
 		if (method == null)
 		{
 			Console.WriteLine("no " + target);

@@ -465,15 +465,17 @@ namespace UnityEngine
 			return Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 		}
 
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
+		/// <summary>A script's parameterless method by name, private ones too, looked up once a type.</summary>
 		static MethodInfo Method(Type type, string name)
 		{
-			for (; type != null; type = type.BaseType)
-			{
-				var method = type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-				if (method != null)
-					return method;
-			}
-			return null;
+			if (methods.TryGetValue((type, name), out var found))
+				return found;
+			MethodInfo method = null;
+			for (var declaring = type; declaring != null && method == null; declaring = declaring.BaseType)
+				method = declaring.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+			return methods[(type, name)] = method;
 		}
 
 		/// <summary>Calls a script's method; an exception is logged as Unity logs it, and the game goes on.</summary>
@@ -550,11 +552,12 @@ namespace UnityEngine
 						Call(script, start);
 				}
 			foreach (var script in Scripts())
-			{
-				var update = Method(script.GetType(), "Update");
-				if (script.started && Runs(script) && update != null)
-					Call(script, update);
-			}
+				if (script.started && Runs(script))
+				{
+					var update = Method(script.GetType(), "Update");
+					if (update != null)
+						Call(script, update);
+				}
 			foreach (var invocation in invokes.Where(i => i.due <= Now + 1e-6).ToList())
 				if (invokes.Remove(invocation) && Objects.Contains(invocation.owner.gameObject))
 					Call(invocation.owner, invocation.method);
