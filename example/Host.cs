@@ -154,6 +154,8 @@ public class Host
 					state += " material " + shown.sharedMaterial;
 				if (component is Animation animation && animation.clip != null)
 					state += " clip " + animation.clip;
+				if (component is RCCCarControllerV2 vehicle && vehicle.handbrakeInput != 0)
+					state += " handbrake " + vehicle.handbrakeInput;
 				if (component is Rigidbody body && body.isKinematic)
 					state += " kinematic";
 				if (component is Transform transform && (transform.position.x != 0 || transform.position.y != 0 || transform.position.z != 0))

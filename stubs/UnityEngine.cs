@@ -131,7 +131,7 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Console.WriteLine("sound " + clip.name); }
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { if (AudioListener.volume > 0) Console.WriteLine("sound " + clip.name); }
 	}
 
 	public static class AudioListener
