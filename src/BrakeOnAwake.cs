@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-public class BrakeOnAwake : MonoBehaviour
+public class BrakeOnAwake : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
     bool pressing;
     public GameObject Bike;
@@ -30,7 +30,8 @@ public class BrakeOnAwake : MonoBehaviour
             else
             {
                 Bike.GetComponent<RCCCarControllerV2>().handbrakeInput = 1;
-                Invoke("t1", 2f);
+                if (!IsInvoking("t1"))
+                    Invoke("t1", 2f);
             }
         }
     }

@@ -22,6 +22,9 @@ public class CreditVideoAdd : MonoBehaviour {
         admob.Admob.Instance().loadRewardedVideo("YOUR_CREDIT_REWARDED_AD_UNIT_ID");
         admob.Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
     }
+    void OnDestroy() {
+        admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+    }
     void onRewardedEvent(string eventName, string msg) {
         if (eventName == admob.AdmobEvent.onRewarded) {
            

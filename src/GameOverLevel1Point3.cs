@@ -23,6 +23,9 @@ public class GameOverLevel1Point3 : MonoBehaviour
         admob.Admob.Instance().loadRewardedVideo("YOUR_REWARDED_AD_UNIT_ID");
         admob.Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
     }
+    void OnDestroy() {
+        admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+    }
     void onRewardedEvent(string eventName, string msg) {
         if (eventName == admob.AdmobEvent.onRewarded) {
         }
@@ -126,6 +129,8 @@ public class GameOverLevel1Point3 : MonoBehaviour
                 GameOverPannel.SetActive(true);
                 Bike.SetActive(false);
                 BikeCamera.SetActive(false);
+                ButtonsCode.BikeCameraSoundOff = true;
+                ButtonsCode.BikeCameraSoundOn = false;
                 Debug.Log("Ad failed");
                 break;
         }

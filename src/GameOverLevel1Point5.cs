@@ -40,6 +40,10 @@ public class GameOverLevel1Point5 : MonoBehaviour {
 
 	}
 
+	void OnDestroy() {
+		admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+	}
+
 	void onRewardedEvent(string eventName, string msg) { 
 		if (eventName == admob.AdmobEvent.onRewarded) { 
 		} 
@@ -166,6 +170,8 @@ public class GameOverLevel1Point5 : MonoBehaviour {
 			GameOverPannel.SetActive (true);
 			Bike.SetActive (false);
 			BikeCamera.SetActive (false);
+			ButtonsCode.BikeCameraSoundOff = true;
+			ButtonsCode.BikeCameraSoundOn = false;
 			Debug.Log ("Ad failed");
 
 			break;

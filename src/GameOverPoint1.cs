@@ -36,6 +36,10 @@ public class GameOverPoint1 : MonoBehaviour {
 		admob.Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
 	}
 
+	void OnDestroy() {
+		admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+	}
+
 	void onRewardedEvent(string eventName, string msg) { 
 		if (eventName == admob.AdmobEvent.onRewarded) { 
 		} 
@@ -164,6 +168,8 @@ public class GameOverPoint1 : MonoBehaviour {
 			GameOverPannel.SetActive (true);
 			Bike.SetActive (false);
 			BikeCamera.SetActive (false);
+			ButtonsCode.BikeCameraSoundOff = true;
+			ButtonsCode.BikeCameraSoundOn = false;
 			Debug.Log ("Ad failed");
 
 			break;

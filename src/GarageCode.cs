@@ -135,11 +135,13 @@ public void SelectBikeButtonUP(){
 	SelectBikePannel1.SetActive (false);
 }
 /// <summary>
-/// Opens the rider list. It mirrors SelectBikeButtonDown but leaves the bike controls as they are.
+/// Opens the rider list. It mirrors SelectBikeButtonDown, hiding the bike select button that
+/// SelectBikerButtonUP restores.
 /// </summary>
 public void SelectBikerButtonDown(){
 	AudioSource.PlayClipAtPoint (Click,transform.position);
 	FreeCash.SetActive (false);
+	SelectBike.SetActive (false);
 	SelectBikerPannel2.SetActive (false);
 	SelectBikerD.SetActive (false);
 	SelectBikerU.SetActive (true);
@@ -284,7 +286,7 @@ public void SelectBike1Grey(){
 		}
 
 	/// <summary>
-	/// The first rider has no purchase button, so none is touched here.
+	/// The first rider has no purchase button, so every other rider's button is hidden here.
 	/// </summary>
 	public void Pink(){
 		AudioSource.PlayClipAtPoint (Click,transform.position);
@@ -293,7 +295,10 @@ public void SelectBike1Grey(){
 		Biker3SB.SetActive (false);
 		Biker4R.SetActive (false);
 		Biker5B.SetActive (false);
-		
+		Purchase2C.SetActive (false);
+		Purchase3C.SetActive (false);
+		Purchase4C.SetActive (false);
+		Purchase5C.SetActive (false);
 	}
 	/// <summary>
 	/// Each colour handler shows one rider preview and its purchase button. Update hides the button

@@ -89,6 +89,7 @@ public class HelpControl : MonoBehaviour
 	public void Brake() {
 		Bike.GetComponent<Move> ().enabled = false;
 		brake.SetActive (false);
+		CancelInvoke ("t12");
 
 		frontwheel.GetComponent<Animator> ().enabled = false;
 		backwheel.GetComponent<Animator> ().enabled = false;

@@ -30,6 +30,11 @@ public class Level1Continue1 : MonoBehaviour {
 		admob.Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
 	}
 
+	void OnDestroy()
+	{
+		admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+	}
+
 	void onRewardedEvent(string eventName, string msg)
 	{
 		if (eventName == admob.AdmobEvent.onRewarded)
@@ -150,6 +155,8 @@ public class Level1Continue1 : MonoBehaviour {
 			GameOverPannel.SetActive (true);
 			Bike.SetActive (false);
 			BikeCamera.SetActive (false);
+			ButtonsCode.BikeCameraSoundOff = true;
+			ButtonsCode.BikeCameraSoundOn = false;
 			Debug.Log("Ad failed");
 			break;
 		}

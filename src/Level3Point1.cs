@@ -27,6 +27,11 @@ public class Level3Point1 : MonoBehaviour
         admob.Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
     }
 
+    void OnDestroy()
+    {
+        admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+    }
+
     private void onRewardedEvent(string eventName, string msg)
     {
         bool flag = eventName == admob.AdmobEvent.onRewarded;
@@ -161,6 +166,8 @@ public class Level3Point1 : MonoBehaviour
 					GameOverPannel.SetActive(true);
 					Bike.SetActive(false);
 					BikeCamera.SetActive(false);
+					ButtonsCode.BikeCameraSoundOff = true;
+					ButtonsCode.BikeCameraSoundOn = false;
 					Debug.Log("Ad failed");
 				}
 			}

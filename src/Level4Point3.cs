@@ -33,6 +33,11 @@ public class Level4Point3 : MonoBehaviour
         Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
     }
 
+    void OnDestroy()
+    {
+        Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+    }
+
     void onRewardedEvent(string eventName, string msg)
     {
         if (eventName == AdmobEvent.onRewarded)
@@ -158,6 +163,8 @@ public class Level4Point3 : MonoBehaviour
                 GameOverPannel.SetActive(true);
                 Bike.SetActive(false);
                 BikeCamera.SetActive(false);
+                ButtonsCode.BikeCameraSoundOff = true;
+                ButtonsCode.BikeCameraSoundOn = false;
                 Debug.Log("Ad failed");
                 break;
         }

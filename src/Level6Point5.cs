@@ -22,6 +22,10 @@ public class Level6Point5 : MonoBehaviour
         Admob.Instance().loadRewardedVideo("YOUR_ADMOB_REWARDED_UNIT_ID");
         Admob.Instance().rewardedVideoEventHandler += onRewardedEvent;
     }
+    void OnDestroy()
+    {
+        Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+    }
     void onRewardedEvent(string eventName, string msg)
     {
         if (eventName == admob.AdmobEvent.onRewarded)
@@ -143,6 +147,8 @@ public class Level6Point5 : MonoBehaviour
                 GameOverPannel.SetActive(true);
                 Bike.SetActive(false);
                 BikeCamera.SetActive(false);
+                ButtonsCode.BikeCameraSoundOff = true;
+                ButtonsCode.BikeCameraSoundOn = false;
                 Debug.Log("Ad failed");
                 break;
         }

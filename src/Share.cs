@@ -55,6 +55,7 @@ public class Share : MonoBehaviour {
 		screenTexture.Apply ();
 
 		byte[] dataToSave = screenTexture.EncodeToPNG ();
+		Destroy (screenTexture);
 
 
 		// Named to the second, so two captures within one second share a path and the later
@@ -79,8 +80,8 @@ public class Share : MonoBehaviour {
 			intentObject.Call<AndroidJavaObject> ("setType", "text/plain");
 			intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), ""+mensaje);
 			intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_SUBJECT"),"SUBJECT");
-			// setType replaces the earlier type, so the intent goes out as image/jpeg.
-			intentObject.Call<AndroidJavaObject> ("setType", "image/jpeg");
+			// setType replaces the earlier type, so the intent goes out as image/png.
+			intentObject.Call<AndroidJavaObject> ("setType", "image/png");
 			AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 
 			AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject> ("currentActivity");

@@ -82,6 +82,7 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { Runtime.Invoke(this, methodName, time); }
 		public void CancelInvoke(string methodName) { Runtime.CancelInvoke(this, methodName); }
+		public bool IsInvoking(string methodName) { return Runtime.IsInvoking(this, methodName); }
 		public void StartCoroutine(IEnumerator routine) { Runtime.StartCoroutine(this, routine); }
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -505,6 +506,11 @@ namespace UnityEngine
 			invokes.RemoveAll(i => i.owner == owner && i.method.Name == name);
 		}
 
+		internal static bool IsInvoking(MonoBehaviour owner, string name)
+		{
+			return invokes.Any(i => i.owner == owner && i.method.Name == name);
+		}
+
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
 		{
 			Step(new Routine { owner = owner, body = body });
@@ -533,9 +539,12 @@ namespace UnityEngine
 		/// <summary>An SDK's callback, delivered at the end of the frame or host action, after the caller has returned.</summary>
 		internal static void Later(Action callback) { callbacks.Add(callback); }
 
+		/// <summary>A texture holds nothing here, so only objects and components go.</summary>
 		internal static void Destroy(Object obj)
 		{
-			destroyed.Add(obj as GameObject ?? ((Component)obj).gameObject);
+			var gameObject = obj as GameObject ?? (obj as Component)?.gameObject;
+			if (gameObject != null)
+				destroyed.Add(gameObject);
 		}
 
 		/// <summary>One frame: Start of scripts not yet started, Update, due invokes and coroutines, then the frame's end.</summary>
@@ -634,6 +643,8 @@ namespace UnityEngine.SceneManagement
 namespace UnityEngine.EventSystems
 {
 	public class PointerEventData { }
+	public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+	public interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
 }
 
 namespace UnityEngine.SocialPlatforms

@@ -244,7 +244,7 @@ public class ExtrasTests : Play
 		Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(png).Take(4));
 		Assert.Contains("android com.unity3d.player.UnityPlayer.currentActivity.startActivity android.content.Intent"
 			+ " setAction(android.content.Intent.ACTION_SEND) putExtra(android.content.Intent.EXTRA_STREAM, android.net.Uri.parse(file://" + png + "))", shown);
-		Assert.EndsWith("setType(image/jpeg)\n", shown);
+		Assert.EndsWith("setType(image/png)\n", shown);
 		Assert.True(Object("Share.buttonShare").GetComponent<Image>().enabled);
 		Assert.Equal(1, Object("Share.Buttons[0]").GetComponent<Image>().color.a);
 	}

@@ -108,6 +108,9 @@ public class GarageTests : Play
 		Start("Garage", "wait 0.1", "tap GarageCode.SkyBlue");
 		Assert.True(On("GarageCode.Biker3SB"));
 		Assert.True(On("GarageCode.Purchase2C"));
+		Run("tap GarageCode.Pink");
+		Assert.False(On("GarageCode.Purchase2C"));
+		Run("tap GarageCode.SkyBlue");
 		Off("GarageCode.NotEnoughBalance", "GarageCode.Purchase2PannelC");
 		PlayerPrefs.SetInt("PUR", 49);
 		Run("tap GarageCode.PurchaseBikerParrotGreen");

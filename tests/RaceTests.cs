@@ -276,9 +276,9 @@ public class RaceTests : Play
 
 		Start("Environment", "wait 0.1");
 		Off("Level3Point1.GameOverPannel");
-		Assert.Contains("log Ad failed", Run("tap Level3Point1.Continue"));
+		Assert.Contains("log Ad failed", Run("tap Level3Point1.Continue", "wait 0.02"));
 		Assert.True(On("Level3Point1.GameOverPannel"));
-		Assert.False(On("Level3Point1.Bike") || On("Level3Point1.BikeCamera"));
+		Assert.False(On("Level3Point1.Bike") || On("Level3Point1.BikeCamera") || On("ButtonsCode.BikeCamera"));
 	}
 
 	[Fact]
