@@ -1,4 +1,3 @@
-using System;
 using Heyzap;
 using StartApp;
 using UnityEngine;
@@ -34,16 +33,14 @@ public class Level3Point2 : MonoBehaviour
 
     private void onRewardedEvent(string eventName, string msg)
     {
-        bool flag = eventName == admob.AdmobEvent.onRewarded;
-        if (flag)
+        if (eventName == admob.AdmobEvent.onRewarded)
         {
         }
     }
 
     private void OnTriggerEnter(Collider col)
 	{
-		bool flag = (col.gameObject.tag == "Player");
-		if (flag)
+		if (col.gameObject.tag == "Player")
 		{
 			ButtonsCode.BikeCameraSoundOff = true;
 			Bike.GetComponent<RCCCarControllerV2>().enabled = false;
@@ -93,7 +90,6 @@ public class Level3Point2 : MonoBehaviour
 
     public void ViewVideoAd()
     {
-        string zone = "rewardedVideoZone";
         // Provider order: AdMob, then Heyzap, then Unity Ads.
         if (admob.Admob.Instance().isRewardedVideoReady())
         {
@@ -105,10 +101,8 @@ public class Level3Point2 : MonoBehaviour
         {
             HZIncentivizedAd.AdDisplayListener ADListen = delegate (string state, string tag)
             {
-                bool Loaded = state.Equals("available");
-
                 // heyzaponce is never reset: at most one Heyzap video per component.
-                if (Loaded && !heyzaponce)
+                if (state.Equals("available") && !heyzaponce)
                 {
                     HZIncentivizedAd.show();
                     heyzaponce = true;
@@ -128,7 +122,7 @@ public class Level3Point2 : MonoBehaviour
         }
         else
         {
-            ShowAD(zone);
+            ShowAD();
         }
 
         HZIncentivizedAd.fetch();
@@ -137,7 +131,7 @@ public class Level3Point2 : MonoBehaviour
     public void ShowAD(string zone = "rewardedVideoZone")
     {
         ShowOptions showOptions = new ShowOptions();
-        showOptions.resultCallback = new Action<ShowResult>(AdCallbackhanler);
+        showOptions.resultCallback = AdCallbackhanler;
         Advertisement.Show(zone, showOptions);
     }
 
@@ -145,8 +139,7 @@ public class Level3Point2 : MonoBehaviour
 	{
 		if (result == ShowResult.Finished)
 		{
-			bool flag = PlayerPrefs.GetInt("reward") == 1;
-			if (flag)
+			if (PlayerPrefs.GetInt("reward") == 1)
 			{
 
 			}

@@ -1,4 +1,3 @@
-using System;
 using Heyzap;
 using StartApp;
 using UnityEngine;
@@ -33,16 +32,14 @@ public class Level3Point4 : MonoBehaviour
 
     private void onRewardedEvent(string eventName, string msg)
     {
-        bool flag = eventName == admob.AdmobEvent.onRewarded;
-        if (flag)
+        if (eventName == admob.AdmobEvent.onRewarded)
         {
         }
     }
 
     private void OnTriggerEnter(Collider col)
 	{
-		bool flag = (col.gameObject.tag == "Player");
-		if (flag)
+		if (col.gameObject.tag == "Player")
 		{
 			ButtonsCode.BikeCameraSoundOff = true;
 			Bike.GetComponent<RCCCarControllerV2>().enabled = false;
@@ -92,7 +89,6 @@ public class Level3Point4 : MonoBehaviour
 
     public void ViewVideoAd()
     {
-        string zone = "rewardedVideoZone";
         // Provider order: AdMob, then Heyzap, then Unity Ads.
         if (admob.Admob.Instance().isRewardedVideoReady())
         {
@@ -104,10 +100,8 @@ public class Level3Point4 : MonoBehaviour
         {
             HZIncentivizedAd.AdDisplayListener ADListen = delegate (string state, string tag)
             {
-                bool Loaded = state.Equals("available");
-
                 // heyzaponce is never reset: at most one Heyzap video per component.
-                if (Loaded && !heyzaponce)
+                if (state.Equals("available") && !heyzaponce)
                 {
                     HZIncentivizedAd.show();
                     heyzaponce = true;
@@ -127,7 +121,7 @@ public class Level3Point4 : MonoBehaviour
         }
         else
         {
-            ShowAD(zone);
+            ShowAD();
         }
 
         HZIncentivizedAd.fetch();
@@ -136,7 +130,7 @@ public class Level3Point4 : MonoBehaviour
     public void ShowAD(string zone = "rewardedVideoZone")
     {
         ShowOptions showOptions = new ShowOptions();
-        showOptions.resultCallback = new Action<ShowResult>(AdCallbackhanler);
+        showOptions.resultCallback = AdCallbackhanler;
         Advertisement.Show(zone, showOptions);
     }
 
@@ -144,8 +138,7 @@ public class Level3Point4 : MonoBehaviour
 	{
 		if (result == ShowResult.Finished)
 		{
-			bool flag = PlayerPrefs.GetInt("reward") == 1;
-			if (flag)
+			if (PlayerPrefs.GetInt("reward") == 1)
 			{
 
 			}
