@@ -15,6 +15,6 @@ public class GScoreScript : MonoBehaviour {
     void Update () {
         // Redrawn every frame from "CPUR", so changes made elsewhere show up without any
         // notification.
-        FullScore.text = "" + PlayerPrefs.GetInt("CPUR").ToString();
+        FullScore.text = "" + PlayerPrefs.GetInt("CPUR");
     }
 }

@@ -29,7 +29,6 @@ public class GameTime : MonoBehaviour {
     }
 
     string formateTime() {
-        int Second = Seconds;
-        return Second.ToString("D2");
+        return Seconds.ToString("D2");
     }
 }

@@ -48,8 +48,7 @@ public class Loading : MonoBehaviour {
 	
 	string formateTime()
 	{
-		int aSeconds = Seconds;
-		return aSeconds.ToString("D2");
+		return Seconds.ToString("D2");
 		
 	}
 

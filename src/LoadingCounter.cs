@@ -46,8 +46,7 @@ public class LoadingCounter : MonoBehaviour {
 	
 	string formateTime()
 	{
-		int aSeconds = Seconds;
-		return aSeconds.ToString("D2");
+		return Seconds.ToString("D2");
 		
 	}
 	

@@ -36,8 +36,7 @@ public class SkipTimer : MonoBehaviour {
     }
 
     string formateTime() {
-        int Second = Seconds;
         // "D2" pads to two digits, so 8 shows as "08".
-        return Second.ToString("D2");
+        return Seconds.ToString("D2");
     }
 }
