@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 17-22: unlocking, coins, ride extras, tutorial, race intro, share.</summary>
+/// <summary>Unlocking, coins, ride extras, tutorial, race intro, share.</summary>
 public class ExtrasTests : Play
 {
 	[Fact]

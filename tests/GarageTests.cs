@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6-8: bikes and riders in the garage, and the start of a race.</summary>
+/// <summary>Bikes and riders in the garage, and the start of a race.</summary>
 public class GarageTests : Play
 {
 	static readonly string[] BikeKeys = { "Bike1", "Bike2", "Bike3", "Bike4", "Bike5" };

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1-5: splash, loading, main menu, music setting, free credits.</summary>
+/// <summary>Splash, loading, main menu, music setting, free credits.</summary>
 public class MenuTests : Play
 {
 	[Fact]

@@ -7,7 +7,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 9-16: level selection, countdown, race clock, race buttons, checkpoints, skip timer, crash, finish line.</summary>
+/// <summary>Level selection, countdown, race clock, race buttons, checkpoints, skip timer, crash, finish line.</summary>
 public class RaceTests : Play
 {
 	[Fact]
