@@ -400,10 +400,22 @@ namespace UnityEngine
 
 		static void DropScene()
 		{
+			SendOnDestroy(Objects);
 			Objects = new List<GameObject>();
 			invokes.Clear();
 			routines.Clear();
 			destroyed.Clear();
+		}
+
+		/// <summary>Unity's last message to the started scripts of objects that go.</summary>
+		static void SendOnDestroy(IEnumerable<GameObject> gone)
+		{
+			foreach (var script in gone.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(s => s.started).ToList())
+			{
+				var onDestroy = Method(script.GetType(), "OnDestroy");
+				if (onDestroy != null)
+					Call(script, onDestroy);
+			}
 		}
 
 		internal static void RequestLoad(int index, string name)
@@ -585,6 +597,7 @@ namespace UnityEngine
 			callbacks.Clear();
 			foreach (var callback in due)
 				callback();
+			SendOnDestroy(destroyed.Distinct().Where(Objects.Contains));
 			foreach (var gameObject in destroyed)
 			{
 				Objects.Remove(gameObject);
